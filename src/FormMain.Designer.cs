@@ -27,6 +27,7 @@ namespace ImpulseVision
             this.STools = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripSeparator();
             this.SHistory = new System.Windows.Forms.ToolStripMenuItem();
+            this.SUsers = new System.Windows.Forms.ToolStripMenuItem();
             this.ToolsMenu = new System.Windows.Forms.ToolStrip();
             this.TslSelCamText = new System.Windows.Forms.ToolStripLabel();
             this.CmbCams = new System.Windows.Forms.ToolStripComboBox();
@@ -106,6 +107,7 @@ namespace ImpulseVision
             // 
             this.MSettings.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripMenuItem2,
+            this.SUsers,
             this.STools,
             this.toolStripMenuItem3,
             this.SHistory});
@@ -117,6 +119,13 @@ namespace ImpulseVision
             // 
             this.toolStripMenuItem2.Name = "toolStripMenuItem2";
             this.toolStripMenuItem2.Size = new System.Drawing.Size(203, 6);
+            // 
+            // SUsers
+            // 
+            this.SUsers.Name = "SUsers";
+            this.SUsers.Size = new System.Drawing.Size(206, 22);
+            this.SUsers.Text = "Пользователи";
+            this.SUsers.Click += new System.EventHandler(this.SUsers_Click);
             // 
             // STools
             // 
@@ -589,6 +598,7 @@ namespace ImpulseVision
         private System.Windows.Forms.ToolStripMenuItem MSettings;
         private System.Windows.Forms.ToolStripSeparator toolStripMenuItem2;
         private System.Windows.Forms.ToolStripMenuItem STools;
+        private System.Windows.Forms.ToolStripMenuItem SUsers;
         private System.Windows.Forms.Timer TimerNewCam;
         private System.Windows.Forms.Timer TimerCheckTrain;
         private System.Windows.Forms.TabControl TbPage;

@@ -43,7 +43,7 @@ namespace ImpulseVision
         DsDevice[] WebCams = null; //Список камер
         int CountCams = -1; //Кол-во камер
         /// <summary>
-        /// Camera names seen so far. GetCams adds to it and nothing removes from it.
+        /// Camera names of the last GetCams, so that StatusOffDevice names only the camera just unplugged.
         /// </summary>
         HashSet<string> HtBefore = new HashSet<string>();
         bool IsWorking = false;
@@ -149,6 +149,7 @@ namespace ImpulseVision
             WebCams = DsDevice.GetDevicesOfCat(FilterCategory.VideoInputDevice);
             CountCams = WebCams.Length;
             CmbCams.Items.Clear();
+            HtBefore.Clear();
 
             for (int i = 0; i < CountCams; i++)
             {
@@ -171,6 +172,7 @@ namespace ImpulseVision
         private void BtnAdd_Click(object sender, EventArgs e)
         {
             TbxName.Text = string.Empty;
+            TbPage.SelectTab(1); // Index 1 is TbMain.
             ShowAdding();
         }
 
@@ -196,6 +198,7 @@ namespace ImpulseVision
         #region Работа с камерой
         private void BtnOn_Click(object sender, EventArgs e)
         {
+            TbPage.SelectTab(1);
             // Stops a second Capture being opened over the running one. Wired to BtnAddUser in the
             // designer.
             if (IsWorking)
@@ -339,10 +342,9 @@ namespace ImpulseVision
                             CvInvoke.EqualizeHist(grayFaceResult, grayFaceResult);
                             FaceRecognizer.PredictionResult result = Recognizer.Predict(grayFaceResult);
 
-                            // Predict gives -1 when the distance exceeds the 10000 threshold.
-                            // Label 0, the first trained file, also takes the unknown branch,
-                            // since only labels above 0 are named.
-                            if (result.Label > 0)
+                            // Predict gives -1 when the distance exceeds the 10000 threshold;
+                            // label 0, the first trained file, is a known person.
+                            if (result.Label >= 0)
                             {
                                 CheckCountUsersOnImage++;
                                 colorFont = Brushes.LightGreen;
@@ -358,9 +360,8 @@ namespace ImpulseVision
                         }
                     }
 
-                    // For any count of 1 or more this holds (1 > 0, 2 > 1, 3 > 1), so it is true
-                    // whenever at least one face was recognised in the frame.
-                    if (CheckCountUsersOnImage > CheckCountUsersOnImage / 2)
+                    // More than half of the faces in the frame were recognised.
+                    if (CheckCountUsersOnImage > CountUsersOnImage / 2)
                     {
                         MessageBox.Show("hvjks");
                     }
@@ -654,7 +655,9 @@ namespace ImpulseVision
 
         private void SUsers_Click(object sender, EventArgs e)
         {
-            
+            // Index 0 is TbUsers.
+            TbPage.SelectTab(0);
+            ToolsMenu.Enabled = true;
         }
         #endregion
 
