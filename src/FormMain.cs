@@ -485,7 +485,7 @@ namespace ImpulseVision
 
                 // check_count components, 10000 distance threshold.
                 Recognizer = new EigenFaceRecognizer(check_count, threshold_count);
-                Recognizer.Train(LstTrainedFaces.ToArray(), PersonLabes.ToArray()); //Даем ссылки на реальные изображения из @"..\TrainedImages" и check_count (для ТОГО, чтобы Label >0 при распознании)
+                Recognizer.Train(LstTrainedFaces.ToArray(), PersonLabes.ToArray()); //Даем ссылки на реальные изображения из @"..\TrainedImages" и check_count
                 IsTrained = true;
                 System.Windows.Forms.MessageBox.Show("Тренировка изображений выполнена!");
             }

@@ -61,8 +61,8 @@ namespace ImpulseVision.Tests
             get { return Get<ToolStripStatusLabel>("TslStatus").Text; }
         }
 
-        /// <summary>Waits for a shown frame of this width that holds a pixel of this colour.</summary>
-        void WaitForFrame(int width, Color color)
+        /// <summary>Waits for a shown frame of this width that holds pixels of these colours.</summary>
+        void WaitForFrame(int width, params Color[] colors)
         {
             var picture = Get<PictureBox>("PbxEther");
             Ui.WaitFor(() =>
@@ -70,12 +70,12 @@ namespace ImpulseVision.Tests
                 var frame = picture.Image as Bitmap;
                 if (frame == null || frame.Width != width)
                     return false;
+                var found = new HashSet<int>();
                 lock (frame)
                     for (int y = 0; y < frame.Height; y++)
                         for (int x = 0; x < frame.Width; x++)
-                            if (frame.GetPixel(x, y).ToArgb() == color.ToArgb())
-                                return true;
-                return false;
+                            found.Add(frame.GetPixel(x, y).ToArgb());
+                return colors.All(c => found.Contains(c.ToArgb()));
             }, 30);
         }
 
@@ -140,6 +140,7 @@ namespace ImpulseVision.Tests
             Open();
             Get<ToolStripButton>("BtnAddUser").PerformClick();
             WaitForFrame(217, Color.Red);
+            Get<ToolStripMenuItem>("SUsers").PerformClick();
             Get<ToolStripButton>("BtnDelUser").PerformClick();
             Assert.Equal(1, Get<TabControl>("TbPage").SelectedIndex);
             Assert.Equal(250, Get<TableLayoutPanel>("TableLayoutWorks").ColumnStyles[0].Width);
@@ -160,6 +161,7 @@ namespace ImpulseVision.Tests
         {
             Plug("Cam2", "face2.jpg");
             Plug("Cam3", "face2_covered.jpg");
+            Plug("Cam4", "pair.jpg");
             Open();
             Get<ToolStripButton>("BtnAddUser").PerformClick();
             WaitForFrame(217, Color.Red);
@@ -167,6 +169,7 @@ namespace ImpulseVision.Tests
             // The only saved face has label 0.
             SaveFace("Anna", 30);
             WaitForFrame(217, Color.LightGreen);
+            Ui.WaitFor(() => Ui.TakeMessages().Contains("hvjks"));
 
             Get<ToolStripComboBox>("CmbCams").SelectedIndex = 1;
             WaitForFrame(220, Color.Red);
@@ -176,6 +179,12 @@ namespace ImpulseVision.Tests
             // Farther than the threshold from both saved faces.
             Get<ToolStripComboBox>("CmbCams").SelectedIndex = 2;
             WaitForFrame(220, Color.LightPink);
+
+            // One of two faces recognised is not more than half of them.
+            Ui.TakeMessages();
+            Get<ToolStripComboBox>("CmbCams").SelectedIndex = 3;
+            WaitForFrame(440, Color.LightGreen, Color.LightPink);
+            Assert.DoesNotContain("hvjks", Ui.TakeMessages());
         }
     }
 }

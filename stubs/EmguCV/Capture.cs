@@ -37,7 +37,15 @@ namespace Emgu.CV
             {
                 if (!running || files.Length == 0)
                     continue;
-                Bitmap frame = CvArray.Load(files[next++ % files.Length]);
+                Bitmap frame;
+                try
+                {
+                    frame = CvArray.Load(files[next++ % files.Length]);
+                }
+                catch (IOException)
+                {
+                    continue; // unplugged: no frame
+                }
                 lock (sync)
                     current = frame;
                 EventHandler grabbed = ImageGrabbed;
