@@ -44,7 +44,7 @@ namespace Emgu.CV
                 .Select(t => double.Parse(t, CultureInfo.InvariantCulture)).ToArray();
         }
 
-        public Rectangle[] DetectMultiScale(CvArray image, double scaleFactor = 1.1, int minNeighbors = 3, Size minSize = default(Size), Size maxSize = default(Size))
+        public Rectangle[] DetectMultiScale(CvArray image, double scaleFactor, int minNeighbors, Size minSize)
         {
             int w = image.Bmp.Width, h = image.Bmp.Height;
             byte[] gray = image.Gray();

@@ -24,7 +24,7 @@ namespace Emgu.CV.Face
         double[][] projections;
         int[] labels;
 
-        public EigenFaceRecognizer(int numComponents = 0, double threshold = double.MaxValue)
+        public EigenFaceRecognizer(int numComponents, double threshold)
         {
             this.numComponents = numComponents;
             this.threshold = threshold;

@@ -8,9 +8,9 @@ namespace Emgu.CV.Structure
 
 namespace Emgu.CV.CvEnum
 {
-    public enum FlipType { Vertical = 0, Horizontal = 1 }
+    public enum FlipType { Horizontal = 1 }
 
-    public enum Inter { Nearest = 0, Linear = 1, Cubic = 2 }
+    public enum Inter { Cubic = 2 }
 
     public enum ColorConversion { Bgr2Gray = 6 }
 }

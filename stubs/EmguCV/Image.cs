@@ -41,7 +41,7 @@ namespace Emgu.CV
         public Image<TColor, TDepth> Flip(FlipType flipType)
         {
             Bitmap b = Region();
-            b.RotateFlip(flipType == FlipType.Horizontal ? RotateFlipType.RotateNoneFlipX : RotateFlipType.RotateNoneFlipY);
+            b.RotateFlip(RotateFlipType.RotateNoneFlipX);
             return new Image<TColor, TDepth>(b);
         }
 
@@ -56,7 +56,7 @@ namespace Emgu.CV
             using (Bitmap src = Region())
             using (Graphics g = Graphics.FromImage(b))
             {
-                g.InterpolationMode = interpolationType == Inter.Cubic ? InterpolationMode.HighQualityBicubic : InterpolationMode.Bilinear;
+                g.InterpolationMode = InterpolationMode.HighQualityBicubic;
                 g.PixelOffsetMode = PixelOffsetMode.Half;
                 g.DrawImage(src, new Rectangle(0, 0, width, height));
             }
