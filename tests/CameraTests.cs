@@ -44,11 +44,8 @@ namespace ImpulseVision.Tests
 
         void Open()
         {
-            Ui.Start();
             typeof(FormMain).GetField("IsTrained", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
-            form = new FormMain();
-            form.Show();
-            Ui.Pump(300);
+            form = Ui.OpenFormMain();
         }
 
         T Get<T>(string name)

@@ -7,19 +7,10 @@ namespace ImpulseVision.Tests
 {
     public class FormMainTests
     {
-        static FormMain Open()
-        {
-            Ui.Start();
-            var form = new FormMain();
-            form.Show();
-            Ui.Pump(300);
-            return form;
-        }
-
         [Fact]
         public void OpensWithUsersPageToolbarAndStatus()
         {
-            using (FormMain form = Open())
+            using (FormMain form = Ui.OpenFormMain())
             {
                 Assert.Equal(0, Ui.Get<TabControl>(form, "TbPage").SelectedIndex);
                 var tools = Ui.Get<ToolStrip>(form, "ToolsMenu").Items.Cast<ToolStripItem>().Where(i => i is ToolStripLabel || i is ToolStripButton);
@@ -35,7 +26,7 @@ namespace ImpulseVision.Tests
             Ui.Sql("insert into Users (ID, Lastname, Firstname, Patronymic, PassportSeria, PassportNum) values (@p0, @p1, @p2, @p3, @p4, @p5)", 1, "Петров", "Пётр", "Петрович", "1234", "567890");
             Ui.Sql("insert into Users (ID, Lastname, Firstname, Patronymic, PassportSeria, PassportNum) values (@p0, @p1, @p2, @p3, @p4, @p5)", 2, "Иванова", "Анна", "Сергеевна", "4321", "098765");
             Ui.Sql("insert into Users (ID, Lastname, Firstname, Patronymic, PassportSeria, PassportNum) values (@p0, @p1, @p2, @p3, @p4, @p5)", 3, "Smith", "John", null, "1111", "222222");
-            using (FormMain form = Open())
+            using (FormMain form = Ui.OpenFormMain())
             {
                 UserItem[] items = Ui.Get<TableLayoutPanel>(form, "TableUsers").Controls.Cast<UserItem>().ToArray();
                 // SQL Server's NULL rule: no Patronymic gives an empty name.
@@ -56,7 +47,7 @@ namespace ImpulseVision.Tests
         [Fact]
         public void SettingsPageLeadsBackToUsersPage()
         {
-            using (FormMain form = Open())
+            using (FormMain form = Ui.OpenFormMain())
             {
                 var page = Ui.Get<TabControl>(form, "TbPage");
                 var tools = Ui.Get<ToolStrip>(form, "ToolsMenu");

@@ -57,6 +57,15 @@ namespace ImpulseVision.Tests
             TakeMessages();
         }
 
+        public static FormMain OpenFormMain()
+        {
+            Start();
+            var form = new FormMain();
+            form.Show();
+            Pump(300);
+            return form;
+        }
+
         public static void WaitFor(Func<bool> condition, int seconds = 20)
         {
             DateTime end = DateTime.Now.AddSeconds(seconds);
