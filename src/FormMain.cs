@@ -36,7 +36,13 @@ namespace ImpulseVision
         /// read on the capture thread.
         /// </summary>
         static bool IsTrained = false; //Флаг для проверки, что распознаватель обучен правильно
+        /// <summary>
+        /// Held while TrainImageFromDir rebuilds the lists and the recognizer, and while a face is
+        /// recognised with them.
+        /// </summary>
+        static readonly object TrainLock = new object();
         bool EnableSaveImage = false; //Сохранять ли изображение. Если он не захвачен, не следует сохранять в папке
+        string SaveName = string.Empty; //Имя из TbxName, прочитанное при нажатии "Сохранить"
         int SelectedCameraID = -1; //ID с камеры
         static EigenFaceRecognizer Recognizer = null; //Поиск сходства (похожие объекты, что выдаются взависимости от условия)
         static Image<Bgr, Byte> TempImageForRazn = null;
@@ -84,25 +90,31 @@ namespace ImpulseVision
         {
             SCon.Open();
 
-            // Under SQL Server's default null handling, a NULL name part makes the whole FIO NULL.
-            string q = @"select ID, Lastname + ' ' + Firstname + ' ' + Patronymic as FIO, PassportSeria, PassportNum
+            try
+            {
+                // Under SQL Server's default null handling, a NULL name part makes the whole FIO NULL.
+                string q = @"select ID, Lastname + ' ' + Firstname + ' ' + Patronymic as FIO, PassportSeria, PassportNum
                     from Users";
 
-            SqlCommand cmd = new SqlCommand(q, SCon);
-            SqlDataReader r = cmd.ExecuteReader();
+                SqlCommand cmd = new SqlCommand(q, SCon);
+                SqlDataReader r = cmd.ExecuteReader();
 
-            LstUsers.Clear();
-            while (r.Read())
-            {
-                Users user = new Users();
-                user.FIO = r["FIO"].ToString();
-                user.UserID = r["ID"].ToString();
-                user.PassportSeria = r["PassportSeria"].ToString();
-                user.PassportNum = r["PassportNum"].ToString();
-                LstUsers.Add(user);
+                LstUsers.Clear();
+                while (r.Read())
+                {
+                    Users user = new Users();
+                    user.FIO = r["FIO"].ToString();
+                    user.UserID = r["ID"].ToString();
+                    user.PassportSeria = r["PassportSeria"].ToString();
+                    user.PassportNum = r["PassportNum"].ToString();
+                    LstUsers.Add(user);
+                }
             }
-
-            SCon.Close();
+            finally
+            {
+                // Closing the connection also closes the reader.
+                SCon.Close();
+            }
             // Index 0 is TbUsers.
             TbPage.SelectTab(0);
             ///////////////////////////Добавляем в список на форме
@@ -240,10 +252,12 @@ namespace ImpulseVision
             int CountUsersOnImage = 0;
             int CheckCountUsersOnImage = 0;
 
-            // Frames can still arrive after the capture is cleared or disposed.
-            if (VideoCapture == null || VideoCapture.Ptr == IntPtr.Zero) return;
+            // Frames can still arrive after the capture is cleared or disposed. The field is read
+            // once, since the UI thread can clear it between the check and the use.
+            Capture capture = VideoCapture;
+            if (capture == null || capture.Ptr == IntPtr.Zero) return;
 
-            VideoCapture.Retrieve(Frame, 0);
+            capture.Retrieve(Frame, 0);
             // Detection runs on the flipped frame, so rectangles line up with what is drawn and
             // shown.
             CurrentFrame = Frame.ToImage<Bgr, Byte>(false).Flip(FlipType.Horizontal); //Чтоб образ был не перевернут
@@ -259,6 +273,7 @@ namespace ImpulseVision
 
                 // Scale step 1.1, at least 3 neighbour hits, no minimum face size.
                 Rectangle[] facesDetected = Classifier.DetectMultiScale(GrayImage, 1.1, 3, Size.Empty); //Нет условия на обнаружения (на кол-во фрагментов подряд)
+                GrayImage.Dispose();
 
                 if (facesDetected.Length > 0)
                 {
@@ -309,7 +324,7 @@ namespace ImpulseVision
                             {
                                 for (int i = 0; i < 30; i++)
                                 {
-                                    ResultImage.Resize(400, 400, Inter.Cubic).Save(Path + @"\" + TbxName.Text.Trim() + "__" + DateTime.Now.ToString("dd-MM-yyyy-hh-mm-ss") + Guid.NewGuid().ToString().Substring(0, 6) + ".jpg");
+                                    ResultImage.Resize(400, 400, Inter.Cubic).Save(Path + @"\" + SaveName + "__" + DateTime.Now.ToString("dd-MM-yyyy-hh-mm-ss") + Guid.NewGuid().ToString().Substring(0, 6) + ".jpg");
                                     Thread.Sleep(200);
                                 }
                                 MessageBox.Show("Сохранение завершено!", "Результата операции.", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -332,45 +347,62 @@ namespace ImpulseVision
                             }));
                         }
                         //Распознавание
-                        if (IsTrained)
+                        // Under TrainLock, so training cannot change the recognizer or the name
+                        // lists while this face is being named.
+                        lock (TrainLock)
                         {
-                            // Training files are saved at 400x400 and the probe is resized to the
-                            // same size; the recognizer needs every image to have equal
-                            // dimensions.
-                            Image<Gray, byte> grayFaceResult =
-                            ResultImage.Convert<Gray, byte>().Resize(400, 400, Inter.Cubic);
-                            CvInvoke.EqualizeHist(grayFaceResult, grayFaceResult);
-                            FaceRecognizer.PredictionResult result = Recognizer.Predict(grayFaceResult);
+                            if (IsTrained)
+                            {
+                                // Training files are saved at 400x400 and the probe is resized to the
+                                // same size; the recognizer needs every image to have equal
+                                // dimensions.
+                                Image<Gray, byte> grayFaceResult =
+                                ResultImage.Convert<Gray, byte>().Resize(400, 400, Inter.Cubic);
+                                CvInvoke.EqualizeHist(grayFaceResult, grayFaceResult);
+                                FaceRecognizer.PredictionResult result = Recognizer.Predict(grayFaceResult);
+                                grayFaceResult.Dispose();
 
-                            // Predict gives -1 when the distance exceeds the 10000 threshold;
-                            // label 0, the first trained file, is a known person.
-                            if (result.Label >= 0)
-                            {
-                                CheckCountUsersOnImage++;
-                                colorFont = Brushes.LightGreen;
-                                IMGRec.DrawString(LstPersonNames[result.Label], fontForString, colorFont, points); //Рисуем по пикселям над лицом - имя
-                                IMGStr.DrawString("На изображении: " + LstPersonNames[result.Label], fontForString, colorForString, pointForRecantangeString); //Прям.
-                            }
-                            else
-                            {
-                                colorFont = Brushes.LightPink;
-                                IMGRec.DrawString("Неизвестный", fontForString, colorFont, points); //Рисуем по пикселям над лицом - имя
-                                IMGStr.DrawString("Обнаруженные лица отсутствуют", fontForString, colorForString, pointForRecantangeString);
+                                // Predict gives -1 when the distance exceeds the 10000 threshold;
+                                // label 0, the first trained file, is a known person.
+                                if (result.Label >= 0)
+                                {
+                                    CheckCountUsersOnImage++;
+                                    colorFont = Brushes.LightGreen;
+                                    IMGRec.DrawString(LstPersonNames[result.Label], fontForString, colorFont, points); //Рисуем по пикселям над лицом - имя
+                                    IMGStr.DrawString("На изображении: " + LstPersonNames[result.Label], fontForString, colorForString, pointForRecantangeString); //Прям.
+                                }
+                                else
+                                {
+                                    colorFont = Brushes.LightPink;
+                                    IMGRec.DrawString("Неизвестный", fontForString, colorFont, points); //Рисуем по пикселям над лицом - имя
+                                    IMGStr.DrawString("Обнаруженные лица отсутствуют", fontForString, colorForString, pointForRecantangeString);
+                                }
                             }
                         }
+                        IMGRec.Dispose();
+                        IMGStr.Dispose();
                     }
 
-                    // More than half of the faces in the frame were recognised.
+                    penForFace.Dispose();
+                    fontForString.Dispose();
+                    penForRecantangeString.Dispose();
+
+                    // More than half of the faces in the frame were recognised. Written to the debug
+                    // output: a message box here would stop the capture thread on every such frame.
                     if (CheckCountUsersOnImage > CountUsersOnImage / 2)
                     {
-                        MessageBox.Show("hvjks");
+                        System.Diagnostics.Debug.WriteLine("hvjks");
                     }
                 }
             }
 
             try
             {
-                PbxEther.Image = CurrentFrame.Bitmap;
+                // The picture box belongs to the UI thread; this handler runs on the capture thread.
+                PbxEther.Invoke(new ThreadStart(() =>
+                {
+                    PbxEther.Image = CurrentFrame.Bitmap;
+                }));
             }
             catch (Exception ex)
             {
@@ -427,6 +459,8 @@ namespace ImpulseVision
             {
                 TslStatus.Text = "Сохранение данных о пользователе..";
                 ProgressTrain.Value = 0;
+                // The save task runs on a pool thread, so it reads the name from here, not from TbxName.
+                SaveName = TbxName.Text.Trim();
                 EnableSaveImage = true;
                 BtnSave.Text = "Сохранение...";
                 // Recognition stays off until TrainImageFromDir succeeds again after the new
@@ -446,52 +480,59 @@ namespace ImpulseVision
         {
             int check_count = 0;
             double threshold_count = 10000; //Порог ошибки
-            LstTrainedFaces.Clear();
-            PersonLabes.Clear();
-            LstPersonNames.Clear();
-
             try
             {
-                string DirPath = Directory.GetCurrentDirectory() + @"\TrainedImages\";
-                string[] container = Directory.GetFiles(DirPath, "*.jpg", SearchOption.AllDirectories);
-
-                int Labels = container.Length;
-                // Integer division: 75 / 100 files is 0. With no .jpg files it divides by zero,
-                // and the catch sets IsTrained false before the check_count == 0 test is reached.
-                double persentForOneImg = 75 / Labels;
-                foreach (string item in container)
-                {
-                    Image<Gray, byte> trainedImages = new Image<Gray, byte>(item);
-                    LstTrainedFaces.Add(trainedImages);
-                    // Every image gets its own label, equal to its index in LstTrainedFaces and
-                    // LstPersonNames, so LstPersonNames[label] gives the name. Labels are file
-                    // positions, not database IDs.
-                    PersonLabes.Add(check_count); //Может пригодиться, если будет несколько лиц на картинке
-                    string file_name = Path.GetFileName(item); //Имя__дд-ММ-гггг-чч-мм-сс + 6 символов guid.jpg
-                    // The name is everything before the first "_", so "Anna__<timestamp><6
-                    // chars>.jpg" yields "Anna". A name typed with an underscore is cut at its
-                    // first one. A file with no "_" makes IndexOf return -1, Remove throws, and
-                    // the catch below leaves IsTrained false.
-                    string replaceName = file_name.Remove(file_name.IndexOf("_"), file_name.Length - file_name.IndexOf("_"));
-                    LstPersonNames.Add(replaceName);
-                    check_count++; // Для ТОГО чтобы если нет лиц в одной из директорий, то не била ошибка
-                }
-
-                if (check_count == 0)
+                // The lists and the recognizer are rebuilt under TrainLock, which the capture thread
+                // takes to name a face; recognition stays off until they are whole again.
+                lock (TrainLock)
                 {
                     IsTrained = false;
-                    return;
-                }
+                    LstTrainedFaces.Clear();
+                    PersonLabes.Clear();
+                    LstPersonNames.Clear();
 
-                // check_count components, 10000 distance threshold.
-                Recognizer = new EigenFaceRecognizer(check_count, threshold_count);
-                Recognizer.Train(LstTrainedFaces.ToArray(), PersonLabes.ToArray()); //Даем ссылки на реальные изображения из @"..\TrainedImages" и check_count
-                IsTrained = true;
+                    string DirPath = Directory.GetCurrentDirectory() + @"\TrainedImages\";
+                    string[] container = Directory.GetFiles(DirPath, "*.jpg", SearchOption.AllDirectories);
+
+                    int Labels = container.Length;
+                    // Integer division: 75 / 100 files is 0. With no .jpg files it divides by zero,
+                    // and the catch sets IsTrained false before the check_count == 0 test is reached.
+                    double persentForOneImg = 75 / Labels;
+                    foreach (string item in container)
+                    {
+                        Image<Gray, byte> trainedImages = new Image<Gray, byte>(item);
+                        LstTrainedFaces.Add(trainedImages);
+                        // Every image gets its own label, equal to its index in LstTrainedFaces and
+                        // LstPersonNames, so LstPersonNames[label] gives the name. Labels are file
+                        // positions, not database IDs.
+                        PersonLabes.Add(check_count); //Может пригодиться, если будет несколько лиц на картинке
+                        string file_name = Path.GetFileName(item); //Имя__дд-ММ-гггг-чч-мм-сс + 6 символов guid.jpg
+                        // The name is everything before the first "_", so "Anna__<timestamp><6
+                        // chars>.jpg" yields "Anna". A name typed with an underscore is cut at its
+                        // first one. A file with no "_" makes IndexOf return -1, Remove throws, and
+                        // the catch below leaves IsTrained false.
+                        string replaceName = file_name.Remove(file_name.IndexOf("_"), file_name.Length - file_name.IndexOf("_"));
+                        LstPersonNames.Add(replaceName);
+                        check_count++; // Для ТОГО чтобы если нет лиц в одной из директорий, то не била ошибка
+                    }
+
+                    if (check_count == 0)
+                    {
+                        IsTrained = false;
+                        return;
+                    }
+
+                    // check_count components, 10000 distance threshold.
+                    Recognizer = new EigenFaceRecognizer(check_count, threshold_count);
+                    Recognizer.Train(LstTrainedFaces.ToArray(), PersonLabes.ToArray()); //Даем ссылки на реальные изображения из @"..\TrainedImages" и check_count
+                    IsTrained = true;
+                }
                 System.Windows.Forms.MessageBox.Show("Тренировка изображений выполнена!");
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 IsTrained = false;
+                MessageBox.Show(ex.Message, "Внимание!", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         #endregion

@@ -118,12 +118,17 @@ namespace ImpulseVision.Tests
         {
             Plug("Cam2", "face2.jpg");
             Open();
+            var picture = Get<PictureBox>("PbxEther");
+            bool offThread = false;
+            picture.Invalidated += (s, e) => offThread |= picture.InvokeRequired;
             Get<ToolStripButton>("BtnAddUser").PerformClick();
             Assert.Equal(1, Get<TabControl>("TbPage").SelectedIndex);
             WaitForFrame(217, Color.Red);
 
             Get<ToolStripComboBox>("CmbCams").SelectedIndex = 1;
             WaitForFrame(220, Color.Red);
+            // Frames reach the picture box on the thread that owns it.
+            Assert.False(offThread);
 
             Get<ToolStripButton>("BtnEditUser").PerformClick();
             Assert.Null(Get<object>("VideoCapture"));
@@ -166,7 +171,9 @@ namespace ImpulseVision.Tests
             // The only saved face has label 0.
             SaveFace("Anna", 30);
             WaitForFrame(217, Color.LightGreen);
-            Ui.WaitFor(() => Ui.TakeMessages().Contains("hvjks"));
+            // More than half of the faces named: a debug line, and no message box holding up the frames.
+            Ui.WaitFor(() => Ui.TakeDebugLines().Contains("hvjks"));
+            Assert.DoesNotContain("hvjks", Ui.TakeMessages());
 
             Get<ToolStripComboBox>("CmbCams").SelectedIndex = 1;
             WaitForFrame(220, Color.Red);
@@ -178,10 +185,10 @@ namespace ImpulseVision.Tests
             WaitForFrame(220, Color.LightPink);
 
             // One of two faces recognised is not more than half of them.
-            Ui.TakeMessages();
+            Ui.TakeDebugLines();
             Get<ToolStripComboBox>("CmbCams").SelectedIndex = 3;
             WaitForFrame(440, Color.LightGreen, Color.LightPink);
-            Assert.DoesNotContain("hvjks", Ui.TakeMessages());
+            Assert.DoesNotContain("hvjks", Ui.TakeDebugLines());
         }
     }
 }

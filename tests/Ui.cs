@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
+using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -16,22 +17,35 @@ namespace ImpulseVision.Tests
     {
         public const string Connection = "Data Source=127.0.0.1,1433;Initial Catalog=ImpulseVisionApp;User ID=sa;Password=ImpulseVision";
         static readonly List<string> messages = new List<string>();
+        static readonly List<string> debugLines = new List<string>();
+
+        class DebugListener : TraceListener
+        {
+            public override void Write(string message) { }
+            public override void WriteLine(string message) { lock (debugLines) debugLines.Add(message); }
+        }
 
         static Ui()
         {
             new Thread(AnswerMessageBoxes) { IsBackground = true }.Start();
+            Trace.Listeners.Add(new DebugListener());
         }
 
-        /// <summary>The texts of the message boxes shown since the last call.</summary>
-        public static List<string> TakeMessages()
+        static List<string> Take(List<string> lines)
         {
-            lock (messages)
+            lock (lines)
             {
-                var res = messages.ToList();
-                messages.Clear();
+                var res = lines.ToList();
+                lines.Clear();
                 return res;
             }
         }
+
+        /// <summary>The texts of the message boxes shown since the last call.</summary>
+        public static List<string> TakeMessages() { return Take(messages); }
+
+        /// <summary>The lines written to the debug output since the last call.</summary>
+        public static List<string> TakeDebugLines() { return Take(debugLines); }
 
         static void AnswerMessageBoxes()
         {
@@ -55,6 +69,7 @@ namespace ImpulseVision.Tests
         {
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             TakeMessages();
+            TakeDebugLines();
         }
 
         public static FormMain OpenFormMain()
