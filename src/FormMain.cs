@@ -282,9 +282,8 @@ namespace ImpulseVision
                     Font fontForString = new Font("Segoe UI Variable Small Semibol; 14pt; style=Bold", 14, FontStyle.Regular);
                     Brush colorForString = Brushes.WhiteSmoke;
                     Pen penForRecantangeString = new Pen(Brushes.White, 4);
-                    // Width - Width is always 0, so the status text sits at the top-left corner
-                    // (0, 0).
-                    Point pointForRecantangeString = new Point(CurrentFrame.Width - CurrentFrame.Width, 0);
+                    // The status text sits at the top-left corner.
+                    Point pointForRecantangeString = new Point(0, 0);
 
                     foreach (Rectangle item in facesDetected)
                     {
